@@ -11,12 +11,13 @@ namespace Competition_Blasts_Project.Example
             System.IO.File.Delete("Competition_DB.sqlite");
             var db = new Competition_DBEntities6();
             db.Database.CreateIfNotExists();
-            db.Admins.Add(new Admin { FirstName = "Ada", Email = "ada", Password = "pw" });
+            db.Admins.Add(new Admin { FirstName = "Ada", Email = "ada" });
             for (int s = 1; s <= 4; s++)
                 db.Subjects.Add(new Subject { Sub_Id = s, Q_Id = "Q_1", Subject1 = "Sub" + s, Question = "Q1 of Sub" + s });
             db.SaveChanges();
 
             Interface_Competition_Blast i = new Competition_Blast_Method();
+            i.updateAdminPassword(1, "pw");
             foreach (var name in new[] { "ann", "bob" })
                 i.addPlayer(new Player { FirstName = name, LastName = "Li", Mobile = "1", Address = "Road 2", City = "Lahore", Email = name, Password = "pw" });
             var ann = i.checkLogin(new Player { Email = "ann", Password = "pw" });

@@ -17,13 +17,13 @@ namespace Competition_Blasts_Project.Tests
             SqliteConnection.ClearAllPools();
             System.IO.File.Delete("Competition_DB.sqlite");
             db.Database.CreateIfNotExists();
-            db.Admins.Add(new Admin { Email = "ad", Password = "pw" });
+            db.Admins.Add(new Admin { Email = "ad" });
             db.SaveChanges();
         }
 
-        Player Add(string email)
+        Player Add(string email, string password = "pw")
         {
-            var p = new Player { FirstName = "F", LastName = "L", Mobile = "1", Address = "A", City = "C", Email = email, Password = "pw" };
+            var p = new Player { FirstName = "F", LastName = "L", Mobile = "1", Address = "A", City = "C", Email = email, Password = password };
             i.addPlayer(p);
             return p;
         }
@@ -33,7 +33,7 @@ namespace Competition_Blasts_Project.Tests
         {
             Add("a");
             Add("b");
-            Assert.Throws<DbEntityValidationException>(() => i.addPlayer(new Player { Email = "c" }));
+            Assert.Throws<DbEntityValidationException>(() => Add("c", " "));
             Assert.Equal(new[] { "a", "b" }, i.getPlayerList().Select(p => p.Email));
         }
 
@@ -41,6 +41,7 @@ namespace Competition_Blasts_Project.Tests
         public void PlayerLogsIn()
         {
             Add("a");
+            Assert.NotEqual("pw", db.Players.Single().Password);
             Assert.Equal("a", i.checkLogin(new Player { Email = "a", Password = "pw" }).Email);
             Assert.Throws<InvalidOperationException>(() => i.checkLogin(new Player { Email = "a", Password = "no" }));
         }
@@ -48,6 +49,7 @@ namespace Competition_Blasts_Project.Tests
         [Fact]
         public void AdminLogsIn()
         {
+            i.updateAdminPassword(1, "pw");
             Assert.Equal("ad", i.adminLogin(new Player { Email = "ad", Password = "pw" }).Email);
             Assert.Throws<InvalidOperationException>(() => i.adminLogin(new Player { Email = "ad", Password = "no" }));
         }
@@ -103,7 +105,9 @@ namespace Competition_Blasts_Project.Tests
             i.updateAdminCity(1, "C");
             i.updateAdminPassword(1, "P");
             var a = new Competition_Blast_Method().getAdmin(1);
-            Assert.Equal("FLMACP", a.FirstName + a.LastName + a.Mobile + a.Address + a.City + a.Password);
+            Assert.Equal("FLMAC", a.FirstName + a.LastName + a.Mobile + a.Address + a.City);
+            Assert.NotEqual("P", a.Password);
+            Assert.Equal("F", i.adminLogin(new Player { Email = "ad", Password = "P" }).FirstName);
         }
 
         [Fact]

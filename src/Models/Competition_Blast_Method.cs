@@ -4,14 +4,24 @@ namespace Competition_Blasts_Project.Models
     using System.Collections.Generic;
     using System.Data;
     using System.Linq;
+    using System.Security.Cryptography;
+    using System.Text;
     using System.Web;
     
     public class Competition_Blast_Method : Interface_Competition_Blast
     {
         Competition_DBEntities6 db = new Competition_DBEntities6();
 
+        static string Hash(string password, string stored = null)
+        {
+            string salt = stored?.Split(':')[0] ?? Convert.ToBase64String(RandomNumberGenerator.GetBytes(16));
+            return salt + ":" + Convert.ToBase64String(Rfc2898DeriveBytes.Pbkdf2(password ?? "", Encoding.UTF8.GetBytes(salt), 600000, HashAlgorithmName.SHA256, 32));
+        }
+
         public void addPlayer(Player p)
         {
+            if (!string.IsNullOrWhiteSpace(p.Password))
+                p.Password = Hash(p.Password);
             db.Players.Add(p);
             db.SaveChanges();
         }
@@ -25,7 +35,7 @@ namespace Competition_Blasts_Project.Models
             Player player = new Player();
           try
             {
-             player =  db.Players.First(x => x.Email == p.Email && x.Password == p.Password);
+             player =  db.Players.Where(x => x.Email == p.Email).AsEnumerable().First(x => x.Password == Hash(p.Password, x.Password));
                 return player;
           
             }
@@ -41,7 +51,7 @@ namespace Competition_Blasts_Project.Models
             Admin ad = new Admin();
             try
             {
-                ad = db.Admins.First(x => x.Email == p.Email && x.Password == p.Password);
+                ad = db.Admins.Where(x => x.Email == p.Email).AsEnumerable().First(x => x.Password == Hash(p.Password, x.Password));
                 return ad;
 
             }
@@ -186,7 +196,7 @@ namespace Competition_Blasts_Project.Models
         public Admin updateAdminPassword(int aid, string p2)
         {
             var admin = db.Admins.First(x => x.Admin_Id == aid);
-            admin.Password = p2;
+            admin.Password = Hash(p2);
             db.SaveChanges();
             return admin;
         }
