@@ -32,14 +32,12 @@ namespace Competition_Blasts_Project.Models
 
         public Player checkLogin(Player p)
         {
-            Player player = new Player();
           try
             {
-             player =  db.Players.Where(x => x.Email == p.Email).AsEnumerable().First(x => x.Password == Hash(p.Password, x.Password));
-                return player;
+             return db.Players.Where(x => x.Email == p.Email).AsEnumerable().First(x => x.Password == Hash(p.Password, x.Password));
           
             }
-            catch(InvalidOperationException e)
+            catch(InvalidOperationException)
             {
                 throw;
 
@@ -48,14 +46,12 @@ namespace Competition_Blasts_Project.Models
         }
         public Admin adminLogin(Player p)
         {
-            Admin ad = new Admin();
             try
             {
-                ad = db.Admins.Where(x => x.Email == p.Email).AsEnumerable().First(x => x.Password == Hash(p.Password, x.Password));
-                return ad;
+                return db.Admins.Where(x => x.Email == p.Email).AsEnumerable().First(x => x.Password == Hash(p.Password, x.Password));
 
             }
-            catch (InvalidOperationException e)
+            catch (InvalidOperationException)
             {
                 throw;
              
@@ -78,16 +74,14 @@ namespace Competition_Blasts_Project.Models
         public bool verifyEmail(string email)
         {
 
-            Player player = new Player();
-           
             try
             {
-                player = db.Players.First(x => x.Email == email);
+                db.Players.First(x => x.Email == email);
 
                 return true;
 
             }
-            catch (InvalidOperationException e)
+            catch (InvalidOperationException)
             {
                 
                 return false;
@@ -119,18 +113,15 @@ namespace Competition_Blasts_Project.Models
         }
         public Subject getQ(int subId, int qId)
         {
-            Subject subj = new Subject();
             string q = "Q_" + qId;
             try
             {
-                subj = db.Subjects.First(x => x.Sub_Id == subId && x.Q_Id == q);
-                return subj;
+                return db.Subjects.First(x => x.Sub_Id == subId && x.Q_Id == q);
 
             }
-            catch (InvalidOperationException e)
+            catch (InvalidOperationException)
             {
-                subj = new Subject();
-                return subj;
+                return new Subject();
 
             }
         }
