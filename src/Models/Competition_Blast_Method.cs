@@ -137,7 +137,7 @@ namespace Competition_Blasts_Project.Models
         }
         public List<String> getNotificationList(int id)
         {
-            var list = db.Notifications.Where(sta => sta.Player2_Id == id).ToList();
+            var list = db.Notifications.Where(n => n.Player2_Id == id).ToList();
             List<String> notification_list = new List<String>();
             foreach(var n in list)
             {
@@ -184,10 +184,10 @@ namespace Competition_Blasts_Project.Models
             db.SaveChanges();
             return admin;
         }
-        public Admin updateAdminPassword(int aid, string p2)
+        public Admin updateAdminPassword(int aid, string password)
         {
             var admin = db.Admins.First(x => x.Admin_Id == aid);
-            admin.Password = Hash(p2);
+            admin.Password = Hash(password);
             db.SaveChanges();
             return admin;
         }

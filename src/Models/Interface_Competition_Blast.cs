@@ -26,7 +26,7 @@ namespace Competition_Blasts_Project.Models
         Admin updateAdminAddress(int aid, string add);
 
         Admin updateAdminCity(int aid, string city);
-        Admin updateAdminPassword(int aid, string p2);
+        Admin updateAdminPassword(int aid, string password);
 
         void deletePlayer(int id);
     }
