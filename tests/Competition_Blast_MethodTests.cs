@@ -7,12 +7,12 @@ namespace Competition_Blasts_Project.Tests
     using Microsoft.Data.Sqlite;
     using Xunit;
 
-    public class JobTests
+    public class Competition_Blast_MethodTests
     {
         Competition_DBEntities6 db = new Competition_DBEntities6();
         Interface_Competition_Blast i = new Competition_Blast_Method();
 
-        public JobTests()
+        public Competition_Blast_MethodTests()
         {
             SqliteConnection.ClearAllPools();
             System.IO.File.Delete("Competition_DB.sqlite");
@@ -76,14 +76,14 @@ namespace Competition_Blasts_Project.Tests
         [Fact]
         public void GivesSubjectsAndQuestions()
         {
-            for (int n = 10; n < 60; n += 10)
-                db.Subjects.Add(new Subject { Sub_Id = n / 10, Q_Id = "Q_1", Subject1 = "S" + n });
+            for (int n = 1; n <= 5; n++)
+                db.Subjects.Add(new Subject { Sub_Id = n, Q_Id = "Q_1", Subject1 = "S" + n });
             db.Subjects.Add(new Subject { Sub_Id = 2, Q_Id = "Q_2", Question = "2?" });
             db.SaveChanges();
-            Assert.Equal(new[] { "S10", "S20", "S30", "S40" }, i.getSubjectList().Select(s => s.Subject1));
+            Assert.Equal(new[] { "S1", "S2", "S3", "S4" }, i.getSubjectList().Select(s => s.Subject1));
             Assert.Equal("2?", i.getQ(2, 2).Question);
             Assert.Equal(0, i.getQ(2, 3).Sub_Id);
-            Assert.Equal("S30", i.getSubject(3));
+            Assert.Equal("S3", i.getSubject(3));
         }
 
         [Fact]
